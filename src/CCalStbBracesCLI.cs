@@ -1,0 +1,42 @@
+public class CCalStbBracesCLI : System.IDisposable
+{
+    internal unsafe CCalStbBraces* m_pBraces;
+    internal readonly BracesHandle m_vhBraces;
+
+    private void ReleaseBracesHandle()
+    {
+        // Casting through object lets the as-test compile whatever BracesHandle's type is; a null
+        // result means nothing to release.
+        System.IDisposable handle = (object)m_vhBraces as System.IDisposable;
+        if (handle != null)
+        {
+            handle.Dispose();
+        }
+    }
+
+    private void Initialize()
+    {
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        // The handle is released only on explicit disposal.
+        if (disposing)
+        {
+            try
+            {
+                ReleaseBracesHandle();
+            }
+            finally
+            {
+                ((System.IDisposable)m_vhBraces).Dispose();
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public class CCalStbCoordsCLI : IDisposable
+{
+    internal unsafe CCalStbCoords* m_pCoords;
+    internal readonly cliext.ii m_vhCoords;
+
+    private void ReleaseCoordsHandle()
+    {
+        // Handles whose type is not IDisposable give null here and are left alone.
+        IDisposable disposable = (object)m_vhCoords as IDisposable;
+        if (disposable != null)
+        {
+            disposable.Dispose();
+        }
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        // A false argument releases nothing; only the public Dispose passes true.
+        if (disposing)
+        {
+            try
+            {
+                ReleaseCoordsHandle();
+            }
+            finally
+            {
+                ((IDisposable)m_vhCoords).Dispose();
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

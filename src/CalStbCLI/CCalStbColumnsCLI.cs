@@ -1,0 +1,50 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+
+namespace CalStbCLI
+{
+    //
+    // class to test the CCalStbColumns
+    //
+
+    public class CCalStbColumnsCLI : IDisposable
+    {
+        internal unsafe CCalStbColumns* m_pColumns;
+        internal readonly cliext.hw m_vhColumns;
+
+        private void ReleaseManaged()
+        {
+            // The as-cast yields null when the handle does not implement IDisposable, so its
+            // Dispose call is then skipped.
+            var vhColumns = m_vhColumns as IDisposable;
+            if (vhColumns != null)
+                vhColumns.Dispose();
+        }
+
+        private void ReleaseNative()
+        {
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
+        {
+            // Managed members are released only when d is true; with false nothing is touched.
+            if (d)
+            {
+                try
+                { ReleaseManaged(); }
+                finally { ((IDisposable)m_vhColumns).Dispose(); }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Called after releasing so the runtime does not also finalize this object.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CalStbCLI
+{
+    public class CCalStbPostsCLI : IDisposable
+    {
+        internal unsafe CCalStbPosts* m_pPosts;
+
+        internal readonly ManagedHandle m_vhPosts;
+
+        void ReleaseManaged()
+        {
+            // The as-cast yields null when the handle isn't disposable; release is then skipped.
+            IDisposable vhg = (object)m_vhPosts as IDisposable;
+            if (vhg != null) {
+                vhg.Dispose();
+            }
+        }
+
+        void ReleaseUnmanaged()
+        {
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing) {
+                try {
+                    ReleaseManaged();
+                } finally {
+                    ((IDisposable)this.m_vhPosts).Dispose();
+                }
+            } else {
+                // On the finalizer path the managed handle is left alone; only native cleanup
+                // runs.
+                ReleaseUnmanaged();
+            }
+        }
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            // Resources are already released here, so finalization of this object is suppressed.
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion
+    }
+}

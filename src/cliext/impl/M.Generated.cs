@@ -1,0 +1,31 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace cliext.impl
+{
+	/// <summary>
+	/// Adds no storage of its own; the constructors and assignment forward to RollLightVector and
+	/// rq.
+	/// </summary>
+	[DefaultMember("Item")]
+	internal class RollLightVectorCore
+		: RollLightVector
+	{
+	public RollLightVectorCore(RollLightVectorCore _Right)
+		: base(_Right)
+		{	// construct by copying _Right
+		}
+
+	public RollLightVectorCore()
+		{	// empty constructor
+		}
+
+	[SpecialName]
+	public RollLightVectorCore op_Assign(RollLightVectorCore _Right)
+		{	// assign by copying _Right
+		((rq)this).op_Assign((rq)_Right);
+		return (this);
+		}
+	}
+
+}
