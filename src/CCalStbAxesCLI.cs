@@ -13,6 +13,14 @@ public class CCalStbAxesCLI : IDisposable
     internal readonly XAxisVector m_vhXAxes;
     internal readonly YAxisVector m_vhYAxes;
     internal readonly DrawingAxisVector m_vhDrawingAxes;    
+
+    internal unsafe CCalStbAxesCLI(CCalStbAxes* pAxes)
+    {
+        m_pAxes = pAxes;
+        m_vhXAxes = new XAxisVector();
+        m_vhYAxes = new YAxisVector();
+        m_vhDrawingAxes = new DrawingAxisVector();
+    }
     //
 #region IDisposable
     private void DisposeAxes()

@@ -10,6 +10,12 @@ public class CCalStbBasesCLI : IDisposable
 	internal unsafe CCalStbBases* m_pBases;
 	internal readonly cliext.gg m_vhBases;
 
+	internal unsafe CCalStbBasesCLI(CCalStbBases* pBases)
+	{
+		m_pBases = pBases;
+		m_vhBases = new cliext.gg();
+	}
+
 	/// <summary>
 	/// Finds bases for requested ID
 	/// </summary>

@@ -7,6 +7,12 @@ public class CCalStbBeamsCLI : IDisposable
     internal unsafe CCalStbBeams* m_pBeams;           // pointer to unmanaged CCalStbBeams instance
     internal readonly cliext.vector<byte> m_vhBeams;  // unmanaged context
 
+    internal unsafe CCalStbBeamsCLI(CCalStbBeams* pBeams)
+    {
+        m_pBeams = pBeams;
+        m_vhBeams = new cliext.vector<byte>();
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool d)
     {

@@ -3,6 +3,12 @@ public class CCalStbBracesCLI : System.IDisposable
     internal unsafe CCalStbBraces* m_pBraces;
     internal readonly BracesHandle m_vhBraces;
 
+    internal unsafe CCalStbBracesCLI(CCalStbBraces* pBraces)
+    {
+        m_pBraces = pBraces;
+        m_vhBraces = new BracesHandle();
+    }
+
     private void ReleaseBracesHandle()
     {
         // Casting through object lets the as-test compile whatever BracesHandle's type is; a null

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using CalStbCLI;
 
 
 public class CCalStbRootCLI : IDisposable
@@ -7,6 +8,13 @@ public class CCalStbRootCLI : IDisposable
     unsafe internal CCalStbRoot*	m_pRoot = null;
     internal CCalStbCommonCLI		m_hCommonCLI = null;
     internal CCalStbModelCLI		m_hModelCLI = null;
+
+    unsafe internal CCalStbRootCLI( CCalStbRoot* pRoot )
+    {
+        m_pRoot = pRoot;
+        m_hCommonCLI = new CCalStbCommonCLI( pRoot->GetCommon() );
+        m_hModelCLI = new CCalStbModelCLI( pRoot->GetModel() );
+    }
 
     void DisposeUnManagedResources()
     {

@@ -7,6 +7,12 @@ public class CCalStbCoordsCLI : IDisposable
     internal unsafe CCalStbCoords* m_pCoords;
     internal readonly cliext.ii m_vhCoords;
 
+    internal unsafe CCalStbCoordsCLI(CCalStbCoords* pCoords)
+    {
+        m_pCoords = pCoords;
+        m_vhCoords = new cliext.ii();
+    }
+
     private void ReleaseCoordsHandle()
     {
         // Handles whose type is not IDisposable give null here and are left alone.

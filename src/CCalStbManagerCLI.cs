@@ -1083,17 +1083,17 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
            IntPtr p_SzKindBeam;
            String szKindBeam = null;
 
-           // NULLBEAM is never sent by name, because szKindBeam stays null for it. Every other
+           // NONE is never sent by name, because szKindBeam stays null for it. Every other
            // member is sent as its enum name text, so renaming a KIND_BEAM_CLI member changes the
            // string that native code receives.
-           if (enKindBeam != KIND_BEAM_CLI.NULLBEAM)
+           if (enKindBeam != KIND_BEAM_CLI.NONE)
            {
                szKindBeam = enKindBeam.ToString();
            }
 
            p_SzName = StringToIntPtr(szName);
            p_SzFloor = StringToIntPtr(szFloor);
-           // The null kind string for NULLBEAM goes through StringToIntPtr like the other strings,
+           // The null kind string for NONE goes through StringToIntPtr like the other strings,
            // and its result is released with FreeHGlobal in the same way.
            p_SzKindBeam = StringToIntPtr(szKindBeam);
     
@@ -1112,9 +1112,9 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
            IntPtr p_SzFloor;
            IntPtr p_SzKindBrace;
             String szKindBrace = null;
-           // NULLBRACE is handled like NULLBEAM above. Any other KIND_BRACE_CLI member is sent as
+           // NONE is handled like KIND_BEAM_CLI.NONE above. Any other KIND_BRACE_CLI member is sent as
            // its name text, so its spelling is part of the native contract.
-           if (enKindBrace != KIND_BRACE_CLI.NULLBRACE)
+           if (enKindBrace != KIND_BRACE_CLI.NONE)
            {
                 szKindBrace = enKindBrace.ToString();
            }

@@ -29,7 +29,7 @@ public unsafe partial class CCalStbNodesCLI : IDisposable
 		}
 		return pN;
 	}
-	public CCalStbNodeCLI GetNode(CStbNodesCLI p,int nId){
+	public CCalStbNodeCLI GetNode(CCalStbNodesCLI p,int nId){
 		return p.GetNode(nId);
 	}
 

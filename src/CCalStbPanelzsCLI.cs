@@ -5,6 +5,12 @@ using System;
         internal unsafe CCalStbPanelzs* m_pPanelzs;
         internal readonly cliext.vector<CCalStbPanelzCLI> m_vhPanelzs;
 
+        internal unsafe CCalStbPanelzsCLI(CCalStbPanelzs* pPanelzs)
+        {
+            m_pPanelzs = pPanelzs;
+            m_vhPanelzs = new cliext.vector<CCalStbPanelzCLI>();
+        }
+
         private void ReleasePanelzs()
         {
             IDisposable d = (object)m_vhPanelzs as IDisposable;

@@ -5,6 +5,12 @@ public class CCalStbPlatePosesCLI : IDisposable
     internal unsafe CCalStbPlatePoses* m_pPlatePoses;
     internal readonly cliext.list<System.IntPtr> m_vhPlatePoses;
 
+    internal unsafe CCalStbPlatePosesCLI(CCalStbPlatePoses* pPlatePoses)
+    {
+        m_pPlatePoses = pPlatePoses;
+        m_vhPlatePoses = new cliext.list<System.IntPtr>();
+    }
+
     private void DestroyManaged()
     {
         // The as-cast yields null when the list is null, so disposal is skipped then.

@@ -6,6 +6,12 @@ public unsafe class CCalStbStoriesCLI : IDisposable
     internal CCalStbStories* m_pStories;
     internal readonly NativeHandle m_vhStories;
 
+    internal CCalStbStoriesCLI(CCalStbStories* pStories)
+    {
+        m_pStories = pStories;
+        m_vhStories = new NativeHandle();
+    }
+
     private void CleanUp()
     {
         IDisposable d = m_vhStories as IDisposable;

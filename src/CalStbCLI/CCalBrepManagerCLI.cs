@@ -4,8 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Security;
 using System.Resources;
 using System.Reflection.Emit;
-using RalvebexUtility;
-using app_common.data_structures;
 using System.Xml.Serialization;
 
 #pragma warning disable 1591

@@ -15,6 +15,12 @@ namespace CalStbCLI
         internal unsafe CCalStbColumns* m_pColumns;
         internal readonly cliext.hw m_vhColumns;
 
+        internal unsafe CCalStbColumnsCLI(CCalStbColumns* pColumns)
+        {
+            m_pColumns = pColumns;
+            m_vhColumns = new cliext.hw();
+        }
+
         private void ReleaseManaged()
         {
             // The as-cast yields null when the handle does not implement IDisposable, so its

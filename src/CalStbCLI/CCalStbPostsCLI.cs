@@ -9,6 +9,12 @@ namespace CalStbCLI
 
         internal readonly ManagedHandle m_vhPosts;
 
+        internal unsafe CCalStbPostsCLI(CCalStbPosts* pPosts)
+        {
+            m_pPosts = pPosts;
+            m_vhPosts = new ManagedHandle();
+        }
+
         void ReleaseManaged()
         {
             // The as-cast yields null when the handle isn't disposable; release is then skipped.

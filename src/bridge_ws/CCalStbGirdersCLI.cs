@@ -10,6 +10,12 @@ namespace bridge_ws
 
         internal readonly cliext.jd m_vhGirders = null; // 桁クラス配列
 
+        internal unsafe CCalStbGirdersCLI(CCalStbGirders* pGirders)
+        {
+            m_pGirders = pGirders;
+            m_vhGirders = new cliext.jd();
+        }
+
         private void DisposeGirders()
         {
             // Casting through object lets the check compile for any field type; a null field or a

@@ -1,4 +1,7 @@
 using System.Runtime.CompilerServices;
+using CalStbCLI;
+using bridge_ws;
+using Silhouette.Biomechanics;
 
 namespace std
 {

@@ -1,5 +1,4 @@
 using System;
-using Silhouette.Base;
 namespace Silhouette.Biomechanics
 {
     /// <summary>

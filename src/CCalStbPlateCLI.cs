@@ -1,0 +1,6 @@
+/// <summary>
+/// Element type of the plates container: one plate.
+/// </summary>
+public class CCalStbPlateCLI
+{
+}
