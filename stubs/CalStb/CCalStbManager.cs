@@ -137,41 +137,14 @@ public unsafe struct CCalStbManager
         return true;
     }
 
+    // szKind is the element written: StbColumn, or StbPost from AddPost.
     public int AddColumn(char* szName, int nIdNodeBottom, int nIdNodeTop, double dRotate,
         int nIdSection, char* szKindStructure, double dOffsetX, double dOffsetY,
         double dOffsetBottomX, double dOffsetBottomY, double dOffsetBottomZ,
         double dOffsetTopX, double dOffsetTopY, double dOffsetTopZ,
         double dThicknessExStartX, double dThicknessExEndX, double dThicknessExStartY, double dThicknessExEndY,
         char* szConditionBottom, char* szConditionTop, double dJointTop, double dJointBottom,
-        char* szKindJointTop, char* szKindJointBottom, int nId)
-    {
-        return AddVertical("StbColumn", szName, nIdNodeBottom, nIdNodeTop, dRotate, nIdSection, szKindStructure,
-            dOffsetX, dOffsetY, dOffsetBottomX, dOffsetBottomY, dOffsetBottomZ, dOffsetTopX, dOffsetTopY, dOffsetTopZ,
-            dThicknessExStartX, dThicknessExEndX, dThicknessExStartY, dThicknessExEndY,
-            szConditionBottom, szConditionTop, dJointTop, dJointBottom, szKindJointTop, szKindJointBottom, nId);
-    }
-
-    public int AddPost(char* szName, int nIdNodeBottom, int nIdNodeTop, double dRotate,
-        int nIdSection, char* szKindStructure, double dOffsetX, double dOffsetY,
-        double dOffsetBottomX, double dOffsetBottomY, double dOffsetBottomZ,
-        double dOffsetTopX, double dOffsetTopY, double dOffsetTopZ,
-        double dThicknessExStartX, double dThicknessExEndX, double dThicknessExStartY, double dThicknessExEndY,
-        char* szConditionBottom, char* szConditionTop, double dJointTop, double dJointBottom,
-        char* szKindJointTop, char* szKindJointBottom, int nId)
-    {
-        return AddVertical("StbPost", szName, nIdNodeBottom, nIdNodeTop, dRotate, nIdSection, szKindStructure,
-            dOffsetX, dOffsetY, dOffsetBottomX, dOffsetBottomY, dOffsetBottomZ, dOffsetTopX, dOffsetTopY, dOffsetTopZ,
-            dThicknessExStartX, dThicknessExEndX, dThicknessExStartY, dThicknessExEndY,
-            szConditionBottom, szConditionTop, dJointTop, dJointBottom, szKindJointTop, szKindJointBottom, nId);
-    }
-
-    private int AddVertical(string szKind, char* szName, int nIdNodeBottom, int nIdNodeTop, double dRotate,
-        int nIdSection, char* szKindStructure, double dOffsetX, double dOffsetY,
-        double dOffsetBottomX, double dOffsetBottomY, double dOffsetBottomZ,
-        double dOffsetTopX, double dOffsetTopY, double dOffsetTopZ,
-        double dThicknessExStartX, double dThicknessExEndX, double dThicknessExStartY, double dThicknessExEndY,
-        char* szConditionBottom, char* szConditionTop, double dJointTop, double dJointBottom,
-        char* szKindJointTop, char* szKindJointBottom, int nId)
+        char* szKindJointTop, char* szKindJointBottom, int nId, string szKind = "StbColumn")
     {
         return Doc.AddMember(szKind, nId, nIdNodeBottom, nIdNodeTop, "name", Str(szName),
             "idNode_bottom", nIdNodeBottom, "idNode_top", nIdNodeTop, "rotate", dRotate,
@@ -186,7 +159,22 @@ public unsafe struct CCalStbManager
             "kind_joint_top", Str(szKindJointTop), "kind_joint_bottom", Str(szKindJointBottom));
     }
 
+    public int AddPost(char* szName, int nIdNodeBottom, int nIdNodeTop, double dRotate,
+        int nIdSection, char* szKindStructure, double dOffsetX, double dOffsetY,
+        double dOffsetBottomX, double dOffsetBottomY, double dOffsetBottomZ,
+        double dOffsetTopX, double dOffsetTopY, double dOffsetTopZ,
+        double dThicknessExStartX, double dThicknessExEndX, double dThicknessExStartY, double dThicknessExEndY,
+        char* szConditionBottom, char* szConditionTop, double dJointTop, double dJointBottom,
+        char* szKindJointTop, char* szKindJointBottom, int nId)
+    {
+        return AddColumn(szName, nIdNodeBottom, nIdNodeTop, dRotate, nIdSection, szKindStructure,
+            dOffsetX, dOffsetY, dOffsetBottomX, dOffsetBottomY, dOffsetBottomZ, dOffsetTopX, dOffsetTopY, dOffsetTopZ,
+            dThicknessExStartX, dThicknessExEndX, dThicknessExStartY, dThicknessExEndY,
+            szConditionBottom, szConditionTop, dJointTop, dJointBottom, szKindJointTop, szKindJointBottom, nId, "StbPost");
+    }
+
     // nUnset1 and nUnset2 are always int.MinValue from the wrapper: not given, so not written.
+    // szKind is the element written: StbGirder, or StbBeam from AddBeam.
     public int AddGirder(char* szName, int nIdNodeStart, int nIdNodeEnd, double dRotate,
         int nIdSection, char* szKindStructure, bool bIsFoundation, double dOffset, double dLevel,
         double dOffsetStartX, double dOffsetStartY, double dOffsetStartZ,
@@ -196,43 +184,7 @@ public unsafe struct CCalStbManager
         double dJointStart, double dJointEnd, char* szKindHaunchStart, char* szKindHaunchEnd,
         char* szTypeHaunchH, char* szTypeHaunchV, char* szKindJointStart, char* szKindJointEnd,
         char* szSectionIOStart, char* szSectionIOEnd, int nUnset1, int nUnset2, int nId,
-        double dStudD, double dStudLen, double dStudHashi, double dStudPit, int nStudCol)
-    {
-        return AddHorizontal("StbGirder", szName, nIdNodeStart, nIdNodeEnd, dRotate, nIdSection, szKindStructure,
-            bIsFoundation, dOffset, dLevel, dOffsetStartX, dOffsetStartY, dOffsetStartZ, dOffsetEndX, dOffsetEndY, dOffsetEndZ,
-            dThicknessExTop, dThicknessExBottom, dThicknessExRight, dThicknessExLeft, szConditionStart, szConditionEnd,
-            dHaunchStart, dHaunchEnd, dJointStart, dJointEnd, szKindHaunchStart, szKindHaunchEnd, szTypeHaunchH, szTypeHaunchV,
-            szKindJointStart, szKindJointEnd, szSectionIOStart, szSectionIOEnd, nId, dStudD, dStudLen, dStudHashi, dStudPit, nStudCol);
-    }
-
-    public int AddBeam(char* szName, int nIdNodeStart, int nIdNodeEnd, double dRotate,
-        int nIdSection, char* szKindStructure, bool bIsFoundation, double dOffset, double dLevel,
-        double dOffsetStartX, double dOffsetStartY, double dOffsetStartZ,
-        double dOffsetEndX, double dOffsetEndY, double dOffsetEndZ,
-        double dThicknessExTop, double dThicknessExBottom, double dThicknessExRight, double dThicknessExLeft,
-        char* szConditionStart, char* szConditionEnd, double dHaunchStart, double dHaunchEnd,
-        double dJointStart, double dJointEnd, char* szKindHaunchStart, char* szKindHaunchEnd,
-        char* szTypeHaunchH, char* szTypeHaunchV, char* szKindJointStart, char* szKindJointEnd,
-        char* szSectionIOStart, char* szSectionIOEnd, int nUnset1, int nUnset2, int nId,
-        double dStudD, double dStudLen, double dStudHashi, double dStudPit, int nStudCol)
-    {
-        return AddHorizontal("StbBeam", szName, nIdNodeStart, nIdNodeEnd, dRotate, nIdSection, szKindStructure,
-            bIsFoundation, dOffset, dLevel, dOffsetStartX, dOffsetStartY, dOffsetStartZ, dOffsetEndX, dOffsetEndY, dOffsetEndZ,
-            dThicknessExTop, dThicknessExBottom, dThicknessExRight, dThicknessExLeft, szConditionStart, szConditionEnd,
-            dHaunchStart, dHaunchEnd, dJointStart, dJointEnd, szKindHaunchStart, szKindHaunchEnd, szTypeHaunchH, szTypeHaunchV,
-            szKindJointStart, szKindJointEnd, szSectionIOStart, szSectionIOEnd, nId, dStudD, dStudLen, dStudHashi, dStudPit, nStudCol);
-    }
-
-    private int AddHorizontal(string szKind, char* szName, int nIdNodeStart, int nIdNodeEnd, double dRotate,
-        int nIdSection, char* szKindStructure, bool bIsFoundation, double dOffset, double dLevel,
-        double dOffsetStartX, double dOffsetStartY, double dOffsetStartZ,
-        double dOffsetEndX, double dOffsetEndY, double dOffsetEndZ,
-        double dThicknessExTop, double dThicknessExBottom, double dThicknessExRight, double dThicknessExLeft,
-        char* szConditionStart, char* szConditionEnd, double dHaunchStart, double dHaunchEnd,
-        double dJointStart, double dJointEnd, char* szKindHaunchStart, char* szKindHaunchEnd,
-        char* szTypeHaunchH, char* szTypeHaunchV, char* szKindJointStart, char* szKindJointEnd,
-        char* szSectionIOStart, char* szSectionIOEnd, int nId,
-        double dStudD, double dStudLen, double dStudHashi, double dStudPit, int nStudCol)
+        double dStudD, double dStudLen, double dStudHashi, double dStudPit, int nStudCol, string szKind = "StbGirder")
     {
         return Doc.AddMember(szKind, nId, nIdNodeStart, nIdNodeEnd, "name", Str(szName),
             "idNode_start", nIdNodeStart, "idNode_end", nIdNodeEnd, "rotate", dRotate,
@@ -250,6 +202,24 @@ public unsafe struct CCalStbManager
             "section_io_start", Str(szSectionIOStart), "section_io_end", Str(szSectionIOEnd),
             "stud_D", dStudD, "stud_length", dStudLen, "stud_hashi", dStudHashi, "stud_pitch", dStudPit,
             "stud_col", nStudCol);
+    }
+
+    public int AddBeam(char* szName, int nIdNodeStart, int nIdNodeEnd, double dRotate,
+        int nIdSection, char* szKindStructure, bool bIsFoundation, double dOffset, double dLevel,
+        double dOffsetStartX, double dOffsetStartY, double dOffsetStartZ,
+        double dOffsetEndX, double dOffsetEndY, double dOffsetEndZ,
+        double dThicknessExTop, double dThicknessExBottom, double dThicknessExRight, double dThicknessExLeft,
+        char* szConditionStart, char* szConditionEnd, double dHaunchStart, double dHaunchEnd,
+        double dJointStart, double dJointEnd, char* szKindHaunchStart, char* szKindHaunchEnd,
+        char* szTypeHaunchH, char* szTypeHaunchV, char* szKindJointStart, char* szKindJointEnd,
+        char* szSectionIOStart, char* szSectionIOEnd, int nUnset1, int nUnset2, int nId,
+        double dStudD, double dStudLen, double dStudHashi, double dStudPit, int nStudCol)
+    {
+        return AddGirder(szName, nIdNodeStart, nIdNodeEnd, dRotate, nIdSection, szKindStructure,
+            bIsFoundation, dOffset, dLevel, dOffsetStartX, dOffsetStartY, dOffsetStartZ, dOffsetEndX, dOffsetEndY, dOffsetEndZ,
+            dThicknessExTop, dThicknessExBottom, dThicknessExRight, dThicknessExLeft, szConditionStart, szConditionEnd,
+            dHaunchStart, dHaunchEnd, dJointStart, dJointEnd, szKindHaunchStart, szKindHaunchEnd, szTypeHaunchH, szTypeHaunchV,
+            szKindJointStart, szKindJointEnd, szSectionIOStart, szSectionIOEnd, nUnset1, nUnset2, nId, dStudD, dStudLen, dStudHashi, dStudPit, nStudCol, "StbBeam");
     }
 
     public int AddBrace(char* szName, int nIdNodeStart, int nIdNodeEnd, double dRotate,
