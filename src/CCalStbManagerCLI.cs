@@ -476,8 +476,8 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
         p_szKindJointEnd = StringToIntPtr(szKindJointEnd);
         p_szSectionIOStart = StringToIntPtr(szSectionIOStart);
         p_szSectionIOEnd = StringToIntPtr(szSectionIOEnd);
-        // Twenty values are remapped here from Double.MinValue to DBL_MIN. The stud values are
-        // included, and dRotate is not among them. nStudCol is an int and is forwarded as given.
+        // Twenty values are remapped here from Double.MinValue to DBL_MIN, the stud values
+        // included; dRotate is remapped in the call below. nStudCol is an int and is forwarded as given.
         if(dStudPit == System.Double.MinValue){_dStudPit = 2.2250738585072014e-308;}else{ _dStudPit = dStudPit;}
         if(dStudHashi == System.Double.MinValue){_dStudHashi = 2.2250738585072014e-308;}else{ _dStudHashi = dStudHashi;}
         if(dStudLen == System.Double.MinValue){_dStudLen = 2.2250738585072014e-308;}else{ _dStudLen = dStudLen;}
@@ -505,7 +505,7 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
         int ret = m_pManager->AddGirder(
          (char*)p_szName.ToPointer(),
          nIdNodeStart, nIdNodeEnd,
-         dRotate,
+         NormalizeMinValue(dRotate),
          nIdSection, 
          (char*)p_szKindStructure.ToPointer(),
          bIsFoundation,
@@ -621,8 +621,8 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
         p_szKindJointEnd = StringToIntPtr(szKindJointEnd);
         p_szSectionIOStart = StringToIntPtr(szSectionIOStart);
         p_szSectionIOEnd = StringToIntPtr(szSectionIOEnd);
-        // Twenty-one values are remapped here from Double.MinValue to DBL_MIN. Unlike AddGirder,
-        // dRotate is remapped in this method.
+        // Twenty-one values are remapped here from Double.MinValue to DBL_MIN, dRotate among
+        // them.
         if(dStudPit == System.Double.MinValue){d_dStudPit = 2.2250738585072014e-308;}else{ d_dStudPit = dStudPit;}
         if(dStudHashi == System.Double.MinValue){d_dStudHashi = 2.2250738585072014e-308;}else{ d_dStudHashi = dStudHashi;}
         if(dStudLen == System.Double.MinValue){d_dStudLen = 2.2250738585072014e-308;}else{ d_dStudLen = dStudLen;}

@@ -29,7 +29,7 @@ public class StbManagerTests : IDisposable
     static int AddBeam(CCalStbManagerCLI mng, bool bGirder, int nStart, int nEnd)
     {
         return bGirder
-            ? mng.AddGirder("G1", nStart, nEnd, 0, 2, "S", true, U, U, U, U, U, U, U, U, U, U, U, U,
+            ? mng.AddGirder("G1", nStart, nEnd, U, 2, "S", true, U, U, U, U, U, U, U, U, U, U, U, U,
                 null, null, U, U, U, U, null, null, null, null, null, null, null, null, U, U, U, U, 3)
             : mng.AddBeam("B1", nStart, nEnd, U, 2, "S", false, U, U, U, U, U, U, U, U, U, U, U, U,
                 null, null, U, U, U, U, null, null, null, null, null, null, null, null, U, U, U, U, int.MinValue);
@@ -160,6 +160,7 @@ public class StbManagerTests : IDisposable
             Assert.Null(xMembers.Descendants("StbColumn").Last().Attribute("rotate"));
             Assert.Equal(3, (int)xMembers.Descendants("StbGirder").Single().Attribute("stud_col"));
             Assert.Equal("true", (string)xMembers.Descendants("StbGirder").Single().Attribute("isFoundation"));
+            Assert.Null(xMembers.Descendants("StbGirder").Single().Attribute("rotate"));
             Assert.Null(xMembers.Descendants("StbBeam").Single().Attribute("rotate"));
             Assert.Null(xMembers.Descendants("StbBeam").Single().Attribute("stud_col"));
             Assert.Equal(n3, (int)xMembers.Descendants("StbBrace").Single().Attribute("idNode_end"));
