@@ -111,6 +111,11 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
         }
     }
 
+    ~CCalStbManagerCLI()
+    {
+        Dispose(false);
+    }
+
     public void Close() {
         // This is the same as Dispose. The instance cannot be used afterwards, because m_pManager
         // is null.

@@ -37,6 +37,11 @@ namespace CalStbCLI
             }
 		}
 
+        ~CCalBrepManagerCLI()
+        {
+            Dispose(false);
+        }
+
         #region IDisposable Members
 		/// <summary>
 		/// Both branches run fat before delete on the native manager, so teardown always comes
