@@ -1,5 +1,5 @@
 // Stand-in for the native library CalStb.dll, which is not available: the data behind a native
-// CCalStbManager, an ST-Bridge document in the layout of DESIGN.md.
+// CCalStbManager, an ST-Bridge document (version 1.4 element and attribute names).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,5 +1,6 @@
 // Stand-in for the native library CalStb.dll, which is not available: its free functions, under
-// the names the wrappers call them by. The B-rep reader keeps the file's XML (DESIGN.md, "B-rep file").
+// the names the wrappers call them by. The B-rep reader keeps the file's XML: CalBrep / Solid (id
+// buino buhinno weight) / Shell / Face / Loop / Vertex (x y z), and CalBrep / KeyPlan (type) / Vertex.
 using System;
 using System.Collections.Generic;
 using System.Linq;
