@@ -14,30 +14,30 @@ public static unsafe class Module1
         return ((CalStbDocument)NativeBlocks.Target(pModel->m_hData)).Model(false);
     }
 
-    private static T* Group<T>(IntPtr hParent, string szName) where T : unmanaged
+    private static T* Group<T>(XElement xParent, string szName) where T : unmanaged
     {
-        return NativeBlocks.Of<T>(CalStbDocument.Child(NativeBlocks.Element(hParent), false, szName));
+        return NativeBlocks.Of<T>(CalStbDocument.Child(xParent, false, szName));
     }
 
-    public static CCalStbNodes* GetNodes(CCalStbModel* pModel) { return NativeBlocks.Of<CCalStbNodes>(CalStbDocument.Child(Model(pModel), false, "StbNodes")); }
-    public static CCalStbAxes* GetAxes(CCalStbModel* pModel) { return NativeBlocks.Of<CCalStbAxes>(CalStbDocument.Child(Model(pModel), false, "StbAxes")); }
-    public static CCalStbStories* GetStories(CCalStbModel* pModel) { return NativeBlocks.Of<CCalStbStories>(CalStbDocument.Child(Model(pModel), false, "StbStories")); }
-    public static CCalStbMembers* GetMembers(CCalStbModel* pModel) { return NativeBlocks.Of<CCalStbMembers>(CalStbDocument.Child(Model(pModel), false, "StbMembers")); }
-    public static CCalStbSections* GetSections(CCalStbModel* pModel) { return NativeBlocks.Of<CCalStbSections>(CalStbDocument.Child(Model(pModel), false, "StbSections")); }
+    public static CCalStbNodes* GetNodes(CCalStbModel* pModel) { return Group<CCalStbNodes>(Model(pModel), "StbNodes"); }
+    public static CCalStbAxes* GetAxes(CCalStbModel* pModel) { return Group<CCalStbAxes>(Model(pModel), "StbAxes"); }
+    public static CCalStbStories* GetStories(CCalStbModel* pModel) { return Group<CCalStbStories>(Model(pModel), "StbStories"); }
+    public static CCalStbMembers* GetMembers(CCalStbModel* pModel) { return Group<CCalStbMembers>(Model(pModel), "StbMembers"); }
+    public static CCalStbSections* GetSections(CCalStbModel* pModel) { return Group<CCalStbSections>(Model(pModel), "StbSections"); }
 
     // Groups of the members of a model.
-    public static CCalStbColumns* fef(CCalStbMembers* p) { return Group<CCalStbColumns>(p->m_hData, "StbColumns"); }
-    public static CCalStbPosts* fee(CCalStbMembers* p) { return Group<CCalStbPosts>(p->m_hData, "StbPosts"); }
-    public static CCalStbGirders* fed(CCalStbMembers* p) { return Group<CCalStbGirders>(p->m_hData, "StbGirders"); }
-    public static CCalStbBeams* fec(CCalStbMembers* p) { return Group<CCalStbBeams>(p->m_hData, "StbBeams"); }
-    public static CCalStbBraces* feb(CCalStbMembers* p) { return Group<CCalStbBraces>(p->m_hData, "StbBraces"); }
-    public static CCalStbBases* fea(CCalStbMembers* p) { return Group<CCalStbBases>(p->m_hData, "StbBases"); }
-    public static CCalStbBolts* fdz(CCalStbMembers* p) { return Group<CCalStbBolts>(p->m_hData, "StbBolts"); }
-    public static CCalStbJoints* fdy(CCalStbMembers* p) { return Group<CCalStbJoints>(p->m_hData, "StbJoints"); }
-    public static CCalStbPanelzs* fdx(CCalStbMembers* p) { return Group<CCalStbPanelzs>(p->m_hData, "StbPanelzs"); }
-    public static CCalStbPlatePoses* fdw(CCalStbMembers* p) { return Group<CCalStbPlatePoses>(p->m_hData, "StbPlatePoses"); }
-    public static CCalStbPlates* fdv(CCalStbMembers* p) { return Group<CCalStbPlates>(p->m_hData, "StbPlates"); }
-    public static CCalStbCoords* fdu(CCalStbMembers* p) { return Group<CCalStbCoords>(p->m_hData, "StbCoords"); }
+    public static CCalStbColumns* fef(CCalStbMembers* p) { return Group<CCalStbColumns>(NativeBlocks.Element(p->m_hData), "StbColumns"); }
+    public static CCalStbPosts* fee(CCalStbMembers* p) { return Group<CCalStbPosts>(NativeBlocks.Element(p->m_hData), "StbPosts"); }
+    public static CCalStbGirders* fed(CCalStbMembers* p) { return Group<CCalStbGirders>(NativeBlocks.Element(p->m_hData), "StbGirders"); }
+    public static CCalStbBeams* fec(CCalStbMembers* p) { return Group<CCalStbBeams>(NativeBlocks.Element(p->m_hData), "StbBeams"); }
+    public static CCalStbBraces* feb(CCalStbMembers* p) { return Group<CCalStbBraces>(NativeBlocks.Element(p->m_hData), "StbBraces"); }
+    public static CCalStbBases* fea(CCalStbMembers* p) { return Group<CCalStbBases>(NativeBlocks.Element(p->m_hData), "StbBases"); }
+    public static CCalStbBolts* fdz(CCalStbMembers* p) { return Group<CCalStbBolts>(NativeBlocks.Element(p->m_hData), "StbBolts"); }
+    public static CCalStbJoints* fdy(CCalStbMembers* p) { return Group<CCalStbJoints>(NativeBlocks.Element(p->m_hData), "StbJoints"); }
+    public static CCalStbPanelzs* fdx(CCalStbMembers* p) { return Group<CCalStbPanelzs>(NativeBlocks.Element(p->m_hData), "StbPanelzs"); }
+    public static CCalStbPlatePoses* fdw(CCalStbMembers* p) { return Group<CCalStbPlatePoses>(NativeBlocks.Element(p->m_hData), "StbPlatePoses"); }
+    public static CCalStbPlates* fdv(CCalStbMembers* p) { return Group<CCalStbPlates>(NativeBlocks.Element(p->m_hData), "StbPlates"); }
+    public static CCalStbCoords* fdu(CCalStbMembers* p) { return Group<CCalStbCoords>(NativeBlocks.Element(p->m_hData), "StbCoords"); }
 
     /// <summary>
     /// The base with id nId, or null.
