@@ -119,7 +119,7 @@ internal class NativeUnicodeString
 
 	private void FreeString()
 		{
-			// Zero means nothing was allocated, as with a null source string.
+			// Zero means nothing is held: a null source string, or a string already freed by Dispose.
 			if (_ip != global::System.IntPtr.Zero)
 			{
 				global::System.Runtime.InteropServices.Marshal.FreeHGlobal(_ip);
@@ -141,6 +141,7 @@ internal class NativeUnicodeString
 	if (_ip != global::System.IntPtr.Zero)
 	{
 	global::System.Runtime.InteropServices.Marshal.FreeHGlobal(_ip);
+	_ip = global::System.IntPtr.Zero;
 	}
 	}
 	else
@@ -197,6 +198,7 @@ internal class NativeBstrString
 	if (_ip != global::System.IntPtr.Zero)
 	{
 	global::System.Runtime.InteropServices.Marshal.FreeBSTR(_ip);
+	_ip = global::System.IntPtr.Zero;
 	}
 	}
 	else
