@@ -7,4 +7,12 @@ namespace cliext
 		/// </summary>
 		public static bool value = true;
 	}
+
+	internal struct EnabledFlag
+	{
+		/// <summary>
+		/// Static and writable, so any change to it affects every user in the process.
+		/// </summary>
+		public static bool value = true;
+	}
 }
