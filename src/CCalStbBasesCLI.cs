@@ -8,12 +8,12 @@ using System.Runtime.InteropServices;
 public class CCalStbBasesCLI : IDisposable
 {
 	internal unsafe CCalStbBases* m_pBases;
-	internal readonly cliext.gg m_vhBases;
+	internal readonly cliext.BaseVector m_vhBases;
 
 	internal unsafe CCalStbBasesCLI(CCalStbBases* pBases)
 	{
 		m_pBases = pBases;
-		m_vhBases = new cliext.gg();
+		m_vhBases = new cliext.BaseVector();
 	}
 
 	/// <summary>

@@ -5,12 +5,12 @@ using System.Runtime.InteropServices;
 public class CCalStbCoordsCLI : IDisposable
 {
     internal unsafe CCalStbCoords* m_pCoords;
-    internal readonly cliext.ii m_vhCoords;
+    internal readonly cliext.CoordVector m_vhCoords;
 
     internal unsafe CCalStbCoordsCLI(CCalStbCoords* pCoords)
     {
         m_pCoords = pCoords;
-        m_vhCoords = new cliext.ii();
+        m_vhCoords = new cliext.CoordVector();
     }
 
     private void ReleaseCoordsHandle()

@@ -6,7 +6,7 @@ using System.Runtime;
 public class CCalStbNodeidListCLI : IDisposable
 {
     internal unsafe CCalStbNodeidList* m_pNodeidList;
-    internal readonly cliext.iu m_vhNodeids;
+    internal readonly cliext.NodeidVector m_vhNodeids;
 
     private void DisposeManaged()
     {

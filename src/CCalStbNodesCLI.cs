@@ -6,7 +6,7 @@ public unsafe partial class CCalStbNodesCLI : IDisposable
 	{	// CLR/C interface to calibration file
 
 	internal CCalStbNodes * m_pNodes;
-	internal readonly cliext.mv m_mhNodes;  // maps handles for nodes
+	internal readonly cliext.NodeMap m_mhNodes;  // maps handles for nodes
 
     
 	private void DisposeManaged(){

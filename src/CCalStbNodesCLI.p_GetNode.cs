@@ -2,7 +2,7 @@ public unsafe partial class CCalStbNodesCLI
 {
 	internal CCalStbNodesCLI(CCalStbNodes * pNodes){
 		m_pNodes = pNodes;
-		m_mhNodes = new cliext.mv();
+		m_mhNodes = new cliext.NodeMap();
 	}
 
 	/// <summary>

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 public unsafe class CCalStbStoriesCLI : IDisposable
 {
     internal CCalStbStories* m_pStories;
-    internal readonly NativeHandle m_vhStories;
+    internal readonly StoryVector m_vhStories;
 
     internal CCalStbStoriesCLI(CCalStbStories* pStories)
     {
         m_pStories = pStories;
-        m_vhStories = new NativeHandle();
+        m_vhStories = new StoryVector();
     }
 
     private void CleanUp()

@@ -13,12 +13,12 @@ namespace CalStbCLI
     public class CCalStbColumnsCLI : IDisposable
     {
         internal unsafe CCalStbColumns* m_pColumns;
-        internal readonly cliext.hw m_vhColumns;
+        internal readonly cliext.ColumnVector m_vhColumns;
 
         internal unsafe CCalStbColumnsCLI(CCalStbColumns* pColumns)
         {
             m_pColumns = pColumns;
-            m_vhColumns = new cliext.hw();
+            m_vhColumns = new cliext.ColumnVector();
         }
 
         private void ReleaseManaged()

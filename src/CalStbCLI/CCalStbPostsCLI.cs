@@ -7,12 +7,12 @@ namespace CalStbCLI
     {
         internal unsafe CCalStbPosts* m_pPosts;
 
-        internal readonly ManagedHandle m_vhPosts;
+        internal readonly PostVector m_vhPosts;
 
         internal unsafe CCalStbPostsCLI(CCalStbPosts* pPosts)
         {
             m_pPosts = pPosts;
-            m_vhPosts = new ManagedHandle();
+            m_vhPosts = new PostVector();
         }
 
         void ReleaseManaged()

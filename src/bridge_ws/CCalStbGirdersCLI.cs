@@ -8,12 +8,12 @@ namespace bridge_ws
 
         internal unsafe CCalStbGirders* m_pGirders = null; // ネイティブ計算クラス
 
-        internal readonly cliext.jd m_vhGirders = null; // 桁クラス配列
+        internal readonly cliext.GirderVector m_vhGirders = null; // 桁クラス配列
 
         internal unsafe CCalStbGirdersCLI(CCalStbGirders* pGirders)
         {
             m_pGirders = pGirders;
-            m_vhGirders = new cliext.jd();
+            m_vhGirders = new cliext.GirderVector();
         }
 
         private void DisposeGirders()

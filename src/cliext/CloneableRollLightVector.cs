@@ -31,7 +31,7 @@ namespace cliext
 	[SpecialName]
 	public CloneableRollLightVector op_Assign(CloneableRollLightVector _Right)
 		{	// assign by copying _Right
-		((cliext.impl.rq)this).op_Assign((cliext.impl.rq)_Right);
+		((cliext.impl.RollLightVectorBase)this).op_Assign((cliext.impl.RollLightVectorBase)_Right);
 		return (this);
 		}
 	}

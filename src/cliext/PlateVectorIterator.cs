@@ -6,13 +6,13 @@ using Microsoft.VisualC.StlClr.Generic;
 namespace cliext
 {
 	// random-access iterator over plate storage
-	internal struct VectorIterator2 : IRandomAccessIterator<CCalStbPlateCLI>
+	internal struct PlateVectorIterator : IRandomAccessIterator<CCalStbPlateCLI>
 	{
-		internal cliext.impl.VectorStorage2 _Mycont;
+		internal cliext.impl.PlateVector _Mycont;
 		internal int _Myoffset;
 
 		// construct with {container, offset}
-		public VectorIterator2(cliext.impl.VectorStorage2 _Cont, int _Offset)
+		public PlateVectorIterator(cliext.impl.PlateVector _Cont, int _Offset)
 		{
 			_Mycont = _Cont;
 			_Myoffset = _Offset;
@@ -31,7 +31,7 @@ namespace cliext
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool valid()
 		{
-			cliext.impl.VectorStorage2 cont = _Mycont;
+			cliext.impl.PlateVector cont = _Mycont;
 			// Valid range is 0.._Mysize inclusive: the end position (offset == _Mysize) counts as
 			// valid even though it holds no element.
 			return cont != null && 0 <= _Myoffset && _Myoffset <= cont._Mysize;
@@ -55,7 +55,7 @@ namespace cliext
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool equal_to(IInputIterator<CCalStbPlateCLI> _Right)
 		{
-			cliext.impl.VectorStorage2 cont = _Mycont;
+			cliext.impl.PlateVector cont = _Mycont;
 			// Iterators over different containers, or one with no container, cannot be compared
 			// and throw instead of returning false.
 			if (cont != null && (object)cont == _Right.container())
@@ -91,7 +91,7 @@ namespace cliext
 
 		public int distance(IRandomAccessIterator<CCalStbPlateCLI> _Right)
 		{
-			cliext.impl.VectorStorage2 cont = _Mycont;
+			cliext.impl.PlateVector cont = _Mycont;
 			if (cont != null && (object)cont == _Right.container())
 				return _Myoffset - _Right.get_bias();
 			throw new ArgumentException();
@@ -100,22 +100,22 @@ namespace cliext
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool less_than(IRandomAccessIterator<CCalStbPlateCLI> _Right)
 		{
-			cliext.impl.VectorStorage2 cont = _Mycont;
+			cliext.impl.PlateVector cont = _Mycont;
 			if (cont != null && (object)cont == _Right.container())
 				return _Myoffset < _Right.get_bias();
 			throw new ArgumentException();
 		}
 
-		public static ref CCalStbPlateCLI op_PointerDereference(ref VectorIterator2 _Left)
+		public static ref CCalStbPlateCLI op_PointerDereference(ref PlateVectorIterator _Left)
 		{
 			return ref _Left._Mycont.at(_Left._Myoffset);
 		}
 
-		public static VectorIterator2 op_Addition(ref VectorIterator2 _Left, int _Right)
+		public static PlateVectorIterator op_Addition(ref PlateVectorIterator _Left, int _Right)
 		{
 			// The struct is copied, so the shift moves only the copy and the left operand keeps
 			// its position.
-			VectorIterator2 tmp = _Left;
+			PlateVectorIterator tmp = _Left;
 			tmp.Shift(_Right);
 			return tmp;
 		}
@@ -126,7 +126,7 @@ namespace cliext
 			{
 				// Indexing shifts a copy, so reading this[2] neither moves the iterator nor
 				// escapes the bounds check.
-				VectorIterator2 tmp = this;
+				PlateVectorIterator tmp = this;
 				tmp.Shift(_Pos);
 				return ref tmp._Mycont.at(tmp._Myoffset);
 			}

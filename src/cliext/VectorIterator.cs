@@ -4,8 +4,8 @@ using cliext;
 
 namespace cliext
 {
-	// STRUCT ValueMarshaler2
-	internal class ValueMarshaler2
+	// STRUCT JointValueMarshaler
+	internal class JointValueMarshaler
 	{
 		/// <summary>
 		/// Values pass through unchanged because joints are managed references and need no boxing
@@ -29,20 +29,20 @@ namespace cliext
 	/// The iterator holds the storage and an integer offset; no node is kept, so get_node always
 	/// returns null.
 	/// </summary>
-	internal cliext.impl.VectorStorage _Mycont;
+	internal cliext.impl.JointVector _Mycont;
 	internal int _Myoffset;
 
 	 /// <summary>
 	 /// Takes the container and bias from a generic iterator, so the cast throws if that container
-	 /// is not a VectorStorage.
+	 /// is not a JointVector.
 	 /// </summary>
 	 public VectorIterator( Microsoft.VisualC.StlClr.Generic.ContainerRandomAccessIterator<CCalStbJointCLI> _Right )
 		{	// construct from ContainerRandomAccessIterator
-		_Mycont = ( cliext.impl.VectorStorage ) _Right.container();
+		_Mycont = ( cliext.impl.JointVector ) _Right.container();
 		_Myoffset = _Right.get_bias();
 		}
 
-	 public VectorIterator( cliext.impl.VectorStorage _Cont, int _Offset )
+	 public VectorIterator( cliext.impl.JointVector _Cont, int _Offset )
 		{	// construct from container and offset
 		_Mycont = _Cont;
 		_Myoffset = _Offset;
@@ -81,7 +81,7 @@ namespace cliext
 	 [return: MarshalAs( UnmanagedType.U1 )]
 	 public bool valid()
 		 {	// test if iterator designates an element
-		cliext.impl.VectorStorage t = _Mycont;
+		cliext.impl.JointVector t = _Mycont;
 		return ( t != null && 0 <= _Myoffset && _Myoffset <= t._Mysize );
 		}
 
@@ -257,10 +257,10 @@ namespace cliext
 	/// <summary>
 	/// Same layout and bounds rules as VectorIterator, but writing through it is refused.
 	/// </summary>
-	internal cliext.impl.VectorStorage _Mycont;
+	internal cliext.impl.JointVector _Mycont;
 	internal int _Myoffset;
 
-	 public VectorConstIterator( cliext.impl.VectorStorage _Cont, int _Offset )
+	 public VectorConstIterator( cliext.impl.JointVector _Cont, int _Offset )
 		{	// construct from container and offset
 		_Mycont = _Cont;
 		_Myoffset = _Offset;
@@ -285,7 +285,7 @@ namespace cliext
 	 [return: MarshalAs( UnmanagedType.U1 )]
 	 public bool valid()
 		 {	// test if iterator designates an element
-		cliext.impl.VectorStorage t = _Mycont;
+		cliext.impl.JointVector t = _Mycont;
 		return ( t != null && 0 <= _Myoffset && _Myoffset <= t._Mysize );
 		}
 

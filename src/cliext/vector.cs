@@ -106,12 +106,11 @@ namespace cliext
 	}
 
 	internal class list<TValue> : vector<TValue> { }	// plate poses
-	internal class gg : vector<CCalStbBaseCLI> { }	// bases
-	internal class hw : vector<IntPtr> { }	// columns
-	internal class ii : vector<IntPtr> { }	// coords
-	internal class iu : vector<int> { }	// node ids
-	internal class jd : vector<IntPtr> { }	// girders
-	internal class jw : cliext.impl.VectorStorage { }	// joints
+	internal class BaseVector : vector<CCalStbBaseCLI> { }
+	internal class ColumnVector : vector<IntPtr> { }
+	internal class CoordVector : vector<IntPtr> { }
+	internal class NodeidVector : vector<int> { }
+	internal class GirderVector : vector<IntPtr> { }
 	internal class XAxisVector : vector<IntPtr> { }
 	internal class YAxisVector : vector<IntPtr> { }
 	internal class DrawingAxisVector : vector<IntPtr> { }
@@ -129,7 +128,7 @@ namespace cliext
 	/// <summary>
 	/// Map of node handles by id, ordered by the key comparison of OrderedMap.
 	/// </summary>
-	internal class mv : cliext.impl.OrderedMap, IDisposable
+	internal class NodeMap : cliext.impl.OrderedMap, IDisposable
 	{
 	public void Dispose()
 		{	// nothing is held
@@ -139,8 +138,8 @@ namespace cliext
 
 namespace cliext.impl
 {
-	internal class VectorStorage : vector<CCalStbJointCLI> { }	// iterated by VectorIterator
-	internal class VectorStorage2 : vector<CCalStbPlateCLI> { }	// iterated by VectorIterator2
+	internal class JointVector : vector<CCalStbJointCLI> { }	// iterated by VectorIterator
+	internal class PlateVector : vector<CCalStbPlateCLI> { }	// iterated by PlateVectorIterator
 
 	internal class VectorBase : vector<CCalStbSecRollBoxCLI>
 	{
@@ -148,13 +147,13 @@ namespace cliext.impl
 	public VectorBase(VectorBase _Right) : base(_Right) { }
 	}
 
-	internal class rq : vector<CCalStbSecRollLightCCLI>
+	internal class RollLightVectorBase : vector<CCalStbSecRollLightCCLI>
 	{
-	public rq() { }
-	public rq(rq _Right) : base(_Right) { }
+	public RollLightVectorBase() { }
+	public RollLightVectorBase(RollLightVectorBase _Right) : base(_Right) { }
 	}
 }
 
 internal class BracesHandle : cliext.vector<IntPtr> { }
-internal class NativeHandle : cliext.vector<CCalStbStoryCLI> { }	// stories
-internal class ManagedHandle : cliext.vector<IntPtr> { }	// posts
+internal class StoryVector : cliext.vector<CCalStbStoryCLI> { }
+internal class PostVector : cliext.vector<IntPtr> { }

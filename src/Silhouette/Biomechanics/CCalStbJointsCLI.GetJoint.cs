@@ -5,7 +5,7 @@ namespace Silhouette.Biomechanics
         internal unsafe CCalStbJointsCLI(CCalStbJoints* pJoints)
         {
             m_pJoints = pJoints;
-            m_vhJoints = new cliext.jw();
+            m_vhJoints = new cliext.impl.JointVector();
         }
 
         /// <summary>

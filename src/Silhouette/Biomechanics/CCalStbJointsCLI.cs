@@ -7,7 +7,7 @@ namespace Silhouette.Biomechanics
     public partial class CCalStbJointsCLI: IDisposable
     {
         internal unsafe CCalStbJoints* m_pJoints;
-        internal readonly cliext.jw m_vhJoints;
+        internal readonly cliext.impl.JointVector m_vhJoints;
         private void nativeDispose() { if (m_vhJoints is IDisposable) (m_vhJoints as IDisposable).Dispose(); }
         private void nativeFinalize() { }
 

@@ -8,11 +8,11 @@ namespace cliext.impl
 {
 	/// <summary>
 	/// List of rolled light steel sections exposed through the .NET collection interfaces; storage
-	/// and size live in the rq base.
+	/// and size live in the RollLightVectorBase class.
 	/// </summary>
 	[DefaultMember("Item")]
 	internal class RollLightVector
-		: rq, ICollection<CCalStbSecRollLightCCLI>,
+		: RollLightVectorBase, ICollection<CCalStbSecRollLightCCLI>,
 			IEnumerable<CCalStbSecRollLightCCLI>,
 			IList<CCalStbSecRollLightCCLI>
 	{

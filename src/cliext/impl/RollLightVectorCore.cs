@@ -5,7 +5,7 @@ namespace cliext.impl
 {
 	/// <summary>
 	/// Adds no storage of its own; the constructors and assignment forward to RollLightVector and
-	/// rq.
+	/// RollLightVectorBase.
 	/// </summary>
 	[DefaultMember("Item")]
 	internal class RollLightVectorCore
@@ -23,7 +23,7 @@ namespace cliext.impl
 	[SpecialName]
 	public RollLightVectorCore op_Assign(RollLightVectorCore _Right)
 		{	// assign by copying _Right
-		((rq)this).op_Assign((rq)_Right);
+		((RollLightVectorBase)this).op_Assign((RollLightVectorBase)_Right);
 		return (this);
 		}
 	}
