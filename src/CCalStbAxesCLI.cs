@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
-using System.Security.Permissions;
 using cliext;
 
 ////////////////////////////////////////////////////////////////////////////////////////////////////

@@ -1,5 +1,3 @@
-using cliext;
-
 /// <summary>
 /// Wraps a native splice joint by storing its pointer in the base joint field, so base-class code
 /// sees it as an ordinary joint.

@@ -1,7 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Data.SqlClient;
-using System.Runtime;
 
 public class CCalStbNodeidListCLI : IDisposable
 {

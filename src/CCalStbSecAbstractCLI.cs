@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Forms;
-using Microsoft.VisualC.StlClr;
 
 /// <summary>
 /// Base for steel cross-section wrappers; each subclass sets, reads and compares a section given as

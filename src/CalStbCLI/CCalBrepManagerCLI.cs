@@ -1,10 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using System.Security;
-using System.Resources;
-using System.Reflection.Emit;
-using System.Xml.Serialization;
 
 #pragma warning disable 1591
 
