@@ -45,7 +45,7 @@ public class CCalStbAxesCLI : IDisposable
             // Nested finally blocks dispose drawing, Y, then X axes even if an earlier Dispose
             // throws.
             try{DisposeAxes();}
-            finally{try{((IDisposable)m_vhDrawingAxes).Dispose();}finally{try{((IDisposable)m_vhYAxes).Dispose();}finally{((IDisposable)m_vhXAxes).Dispose();}}}
+            finally{try{m_vhDrawingAxes.Dispose();}finally{try{m_vhYAxes.Dispose();}finally{m_vhXAxes.Dispose();}}}
         }
     }
 

@@ -41,8 +41,8 @@ public class CCalStbBasesCLI : IDisposable
 	private void CleanUp()
 	{
 		//clean up staff
-		IDisposable disposable = (object)m_vhBases as IDisposable;
-		// The cleanup does nothing unless m_vhBases implements IDisposable.
+		IDisposable disposable = m_vhBases as IDisposable;
+		// The cleanup does nothing when m_vhBases is null.
 		if (disposable != null)
 		{
 			disposable.Dispose();
@@ -61,7 +61,7 @@ public class CCalStbBasesCLI : IDisposable
 			}
 			finally
 			{
-				((IDisposable)m_vhBases).Dispose();
+				m_vhBases.Dispose();
 			}
 		}
 	}

@@ -20,7 +20,7 @@ public class CCalStbBeamsCLI : IDisposable
         // explicitly.
         if (d)
         {
-            ((IDisposable)m_vhBeams).Dispose();
+            m_vhBeams.Dispose();
         }
     }
 

@@ -11,9 +11,8 @@ public class CCalStbBracesCLI : System.IDisposable
 
     private void ReleaseBracesHandle()
     {
-        // Casting through object lets the as-test compile whatever BracesHandle's type is; a null
-        // result means nothing to release.
-        System.IDisposable handle = (object)m_vhBraces as System.IDisposable;
+        // A null handle gives a null result, and then there is nothing to release.
+        System.IDisposable handle = m_vhBraces as System.IDisposable;
         if (handle != null)
         {
             handle.Dispose();
@@ -35,7 +34,7 @@ public class CCalStbBracesCLI : System.IDisposable
             }
             finally
             {
-                ((System.IDisposable)m_vhBraces).Dispose();
+                m_vhBraces.Dispose();
             }
         }
     }

@@ -15,8 +15,8 @@ public class CCalStbCoordsCLI : IDisposable
 
     private void ReleaseCoordsHandle()
     {
-        // Handles whose type is not IDisposable give null here and are left alone.
-        IDisposable disposable = (object)m_vhCoords as IDisposable;
+        // A null handle gives null here and is left alone.
+        IDisposable disposable = m_vhCoords as IDisposable;
         if (disposable != null)
         {
             disposable.Dispose();
@@ -35,7 +35,7 @@ public class CCalStbCoordsCLI : IDisposable
             }
             finally
             {
-                ((IDisposable)m_vhCoords).Dispose();
+                m_vhCoords.Dispose();
             }
         }
     }

@@ -24,13 +24,7 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
     /// one who passed Double.MinValue.
     /// </summary>
     public static bool IsDBLMIN(double d){
-        byte ret;
-        if(d == 2.2250738585072014e-308){
-            ret = (byte)1;
-        }else{
-            ret = (byte)0;
-        }
-        return(ret != 0);
+        return(d == 2.2250738585072014e-308);
     }
     
     public CCalStbManagerCLI()
@@ -76,7 +70,7 @@ unsafe public partial class CCalStbManagerCLI : IDisposable
         if (m_hRootCLI != null)
         {
             // 一時ルートの解放
-            ((IDisposable)m_hRootCLI).Dispose();
+            m_hRootCLI.Dispose();
             // Because of this, GetRoot returns null once the manager has been disposed.
             m_hRootCLI = null;
         }

@@ -8,7 +8,7 @@ public class CCalStbNodeidListCLI : IDisposable
     private void DisposeManaged()
     {
         // A null container fails the type test, so this step disposes nothing.
-        if (m_vhNodeids is IDisposable) ((IDisposable)m_vhNodeids).Dispose();
+        if (m_vhNodeids is IDisposable) m_vhNodeids.Dispose();
     }
     private void FinalizeUnmanaged()
     {
@@ -18,7 +18,7 @@ public class CCalStbNodeidListCLI : IDisposable
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean disposing) {
         if ( disposing ) {
             try { DisposeManaged(); }
-            finally { ((IDisposable)m_vhNodeids).Dispose(); }
+            finally { m_vhNodeids.Dispose(); }
         }
         else {
             FinalizeUnmanaged();

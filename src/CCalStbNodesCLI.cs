@@ -10,7 +10,7 @@ public unsafe partial class CCalStbNodesCLI : IDisposable
 
     
 	private void DisposeManaged(){
-		IDisposable d = (object)m_mhNodes as IDisposable;
+		IDisposable d = m_mhNodes as IDisposable;
 		if(d!=null){
 			d.Dispose();
 		}
@@ -49,7 +49,7 @@ public unsafe partial class CCalStbNodesCLI : IDisposable
 			try{
 				DisposeManaged();
 			}finally{
-				((IDisposable)m_mhNodes).Dispose();
+				m_mhNodes.Dispose();
 			}
 			return;
 		}

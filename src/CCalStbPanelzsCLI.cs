@@ -13,7 +13,7 @@ using System;
 
         private void ReleasePanelzs()
         {
-            IDisposable d = (object)m_vhPanelzs as IDisposable;
+            IDisposable d = m_vhPanelzs as IDisposable;
             if (d != null)
             {
                 d.Dispose();
@@ -46,7 +46,7 @@ using System;
                 }
                 finally
                 {
-                    ((IDisposable)m_vhPanelzs).Dispose();
+                    m_vhPanelzs.Dispose();
                 }
             }
         }

@@ -34,7 +34,7 @@ public class CCalStbPlatePosesCLI : IDisposable
             }
             finally
             {
-                ((IDisposable)m_vhPlatePoses).Dispose();
+                m_vhPlatePoses.Dispose();
             }
             return;
         }

@@ -37,7 +37,7 @@ public unsafe class CCalStbStoriesCLI : IDisposable
             }
             finally
             {
-                ((IDisposable)m_vhStories).Dispose();
+                m_vhStories.Dispose();
             }
         }
         else

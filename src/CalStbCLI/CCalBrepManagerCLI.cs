@@ -43,10 +43,10 @@ namespace CalStbCLI
 		/// Both branches run fat before delete on the native manager, so teardown always comes
 		/// before the memory is released.
 		/// </summary>
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
             CCalBrepManager* m = m_pManager;
-            if (A_0)
+            if (disposing)
             {
                 if (m != null)
                 {
@@ -58,11 +58,10 @@ namespace CalStbCLI
             }
             else
             {
-                CCalBrepManager* m2 = m;
-                if (m2 != null)
+                if (m != null)
                 {
-                    Module1.fat(m2);
-                    CalBrepWrap.Module1.delete(m2);
+                    Module1.fat(m);
+                    CalBrepWrap.Module1.delete(m);
                 }
             }
 		}

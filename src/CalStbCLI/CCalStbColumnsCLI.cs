@@ -20,8 +20,8 @@ namespace CalStbCLI
 
         private void ReleaseManaged()
         {
-            // The as-cast yields null when the handle does not implement IDisposable, so its
-            // Dispose call is then skipped.
+            // The as-cast yields null when the handle is null, so its Dispose call is then
+            // skipped.
             var vhColumns = m_vhColumns as IDisposable;
             if (vhColumns != null)
                 vhColumns.Dispose();
@@ -39,7 +39,7 @@ namespace CalStbCLI
             {
                 try
                 { ReleaseManaged(); }
-                finally { ((IDisposable)m_vhColumns).Dispose(); }
+                finally { m_vhColumns.Dispose(); }
             }
         }
 

@@ -17,8 +17,8 @@ namespace CalStbCLI
 
         void ReleaseManaged()
         {
-            // The as-cast yields null when the handle isn't disposable; release is then skipped.
-            IDisposable vhg = (object)m_vhPosts as IDisposable;
+            // The as-cast yields null when the handle is null; release is then skipped.
+            IDisposable vhg = m_vhPosts as IDisposable;
             if (vhg != null) {
                 vhg.Dispose();
             }
@@ -35,7 +35,7 @@ namespace CalStbCLI
                 try {
                     ReleaseManaged();
                 } finally {
-                    ((IDisposable)this.m_vhPosts).Dispose();
+                    this.m_vhPosts.Dispose();
                 }
             } else {
                 // On the finalizer path the managed handle is left alone; only native cleanup

@@ -18,9 +18,8 @@ namespace bridge_ws
 
         private void DisposeGirders()
         {
-            // Casting through object lets the check compile for any field type; a null field or a
-            // non-disposable object yields null, so nothing is disposed.
-            System.IDisposable disposable = (object)m_vhGirders as System.IDisposable;
+            // A null field yields null, so nothing is disposed.
+            System.IDisposable disposable = m_vhGirders as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -38,7 +37,7 @@ namespace bridge_ws
                 }
                 finally
                 {
-                    ((System.IDisposable)m_vhGirders).Dispose();
+                    m_vhGirders.Dispose();
                 }
             }
         }
