@@ -2,13 +2,13 @@ using System;
 namespace Silhouette.Biomechanics
 {
     /// <summary>
-    /// Represents a class to store 3D joints (Animation)
+    /// Represents the steel joints of an ST-Bridge model (StbJoints)
     /// </summary>
     public partial class CCalStbJointsCLI: IDisposable
     {
         internal unsafe CCalStbJoints* m_pJoints;
         internal readonly cliext.impl.JointVector m_vhJoints;
-        private void nativeDispose() { if (m_vhJoints is IDisposable) (m_vhJoints as IDisposable).Dispose(); }
+        private void nativeDispose() { if (m_vhJoints is IDisposable) m_vhJoints.Dispose(); }
         private void nativeFinalize() { }
 
         public unsafe CCalStbJointCLI FindJoint(int nId)
@@ -33,7 +33,7 @@ protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.
         }
         finally
         {
-            ((IDisposable)this.m_vhJoints).Dispose();
+            this.m_vhJoints.Dispose();
         }
     }
     else
