@@ -15,4 +15,14 @@ namespace cliext
 		/// </summary>
 		public static bool value = true;
 	}
+
+	internal struct FalseFlag
+	{
+		public static bool value = false;
+	}
+
+	internal struct TrueFlag
+	{
+		public static bool value = true;
+	}
 }
